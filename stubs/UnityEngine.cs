@@ -235,7 +235,7 @@ namespace UnityEngine
 
 	public class GUISkin
 	{
-		public GUIStyle[] customStyles = new GUIStyle[0];
+		public GUIStyle[] customStyles;
 		public GUIStyle button = new GUIStyle ();
 	}
 
