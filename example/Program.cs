@@ -27,7 +27,7 @@ public static class Host
 	{
 		string[] word = line.Split (' ', StringSplitOptions.RemoveEmptyEntries);
 		Event current = new Event ();
-		switch (word [0]) {
+		switch (word.FirstOrDefault ()) {
 		case "click":
 			current = new Event { type = EventType.MouseUp, mousePosition = new Vector2 (float.Parse (word [1]), float.Parse (word [2])) };
 			break;

@@ -118,5 +118,10 @@ namespace GoogleMobileAds.Api
 		{
 			Console.WriteLine ("BannerView.Hide " + adUnitId);
 		}
+
+		public void Destroy ()
+		{
+			Console.WriteLine ("BannerView.Destroy " + adUnitId);
+		}
 	}
 }

@@ -49,7 +49,7 @@ public class GameTests
 		string quit = Type ("click 250 500");
 		Assert.Contains ("GUI.DrawTexture texQuit", quit);
 		Assert.DoesNotContain ("Application.Quit", quit);
-		Assert.Contains ("GUI.DrawTexture Name", Type ("click 200 570", "frame"));
+		Assert.Contains ("GUI.DrawTexture Name", Type ("click 200 570", " "));
 		Assert.Contains ("Application.Quit", Type ("click 250 500", "click 200 480"));
 		Start ();
 		Assert.Contains ("Application.OpenURL https://play.google.com/store/apps/details?id=com.example.moregames", Type ("click 1100 200"));
@@ -141,6 +141,7 @@ public class GameTests
 		Assert.Contains ("BannerView.LoadAd YOUR_BANNER_AD_UNIT_ID\nBannerView.Show YOUR_BANNER_AD_UNIT_ID", Start ());
 		Assert.Contains ("BannerView.Hide YOUR_BANNER_AD_UNIT_ID", Type ("call HideBanner"));
 		Assert.Contains ("BannerView.Show YOUR_BANNER_AD_UNIT_ID", Type ("call ShowBanner"));
+		Assert.Contains ("BannerView.Destroy YOUR_BANNER_AD_UNIT_ID\nBannerView.LoadAd", Type ("click 200 400", "click 400 400", "key Escape"));
 	}
 
 	static int Count (string line, string printed)

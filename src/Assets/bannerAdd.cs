@@ -25,6 +25,9 @@ public class BannerAd : MonoBehaviour
 
 
 
+		if (bannerView != null) {
+			bannerView.Destroy ();
+		}
 		bannerView = new BannerView(id, AdSize.Banner, AdPosition.Top);
 
 
