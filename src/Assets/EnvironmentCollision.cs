@@ -19,11 +19,11 @@ public class EnvironmentCollision : MonoBehaviour
 		{
 			audio.clip = impact;
 			audio.Play ();
-			Invoke ("dElay", 0.5f);
+			Invoke ("Delay", 0.5f);
 		}
 	}
 
-	void dElay()
+	void Delay()
 	{
 		envo_collide = true;
 	}
