@@ -15,16 +15,16 @@ public class Banners : MonoBehaviour
 		int height = Screen.height / 5;
 		Rect rect = new Rect(0, (2 * height), Screen.width, height);
 
-		GUIStyle fontSize = new GUIStyle(GUI.skin.button);
+		GUIStyle buttonStyle = new GUIStyle(GUI.skin.button);
 
 		if (Screen.orientation == ScreenOrientation.Portrait) {
 
-			fontSize.fontSize = Screen.width / 12;
+			buttonStyle.fontSize = Screen.width / 12;
 		} else {
-			fontSize.fontSize = Screen.height / 12;
+			buttonStyle.fontSize = Screen.height / 12;
 		}
 
-		if (GUI.Button(rect, "Back",fontSize) || Input.GetKeyUp(KeyCode.Escape))
+		if (GUI.Button(rect, "Back",buttonStyle) || Input.GetKeyUp(KeyCode.Escape))
 		{
 			Application.LoadLevel (0);
 
